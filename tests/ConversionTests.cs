@@ -64,6 +64,25 @@ namespace NationalInstruments.Idl.Tests
 			Assert.Equal("ValueOfTypeNotSupported", context.ErrorLog.Messages.Single().MessageId);
 		}
 
+		[Theory]
+		[InlineData(false, -250500, "ClipAdaptersTreadyNotEnabled")]
+		[InlineData(true, -1210, "NetworkConnectedPacketStreamNotSupported")]
+		[InlineData(false, 7, null)]
+		public void AssertTakesTheDescriptorOfTheErrorCodeOfItsSource(bool fromControl, int errorCode, string expectedKey)
+		{
+			var use = Use("Assert.vi");
+			use.AddTerminal("assert", Direction.Input);
+			var source = fromControl ? new FrontPanelController(errorCode).OutputTerminal : new BlockDiagramConstant(errorCode).OutputTerminal;
+			new Signal(source, use.AddTerminal("error code", Direction.Input));
+
+			var context = Convert(use);
+
+			var compileTimeAssert = context.VirtualInstrument.CurrentDiagram.Nodes.OfType<CompileTimeAssert>().Single();
+			var expected = expectedKey == null ? MessageDescriptor.Empty : new MessageDescriptor(IdlPersistentErrorMessages.ResourceDictionaryName, expectedKey);
+			Assert.Equal(expected, compileTimeAssert.MessageDescriptor);
+			Assert.Equal(expectedKey == null ? 1 : 0, context.ErrorLog.Messages.Count);
+		}
+
 		[Fact]
 		public void AssertConstantMapsItsConstantTerminal()
 		{

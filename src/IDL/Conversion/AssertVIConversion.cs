@@ -45,7 +45,7 @@ namespace NationalInstruments.Idl.Conversion
 			var errorCodeTerminal = obj.InputTerminals.First(t => t.TerminalName == "error code");
 			if (errorCodeTerminal.HasAnyImmediateSourceTerminal())
 			{
-				var sourceConstant = errorCodeTerminal.OwnerSignal.Terminals.First(t => t.Direction == Direction.Input)?.Controller;
+				var sourceConstant = errorCodeTerminal.OwnerSignal.Terminals.First(t => t.Direction == Direction.Output)?.Controller;
 				if (sourceConstant != null)
 				{
 					object constNode = 0;
