@@ -49,10 +49,10 @@ namespace NationalInstruments.Idl.Conversion
 				if (sourceConstant != null)
 				{
 					object constNode = 0;
-					if (sourceConstant is BlockDiagramConstant)
-						(sourceConstant as BlockDiagramConstant).ConstantValue.TryGetValue(out constNode);
-					else if (sourceConstant is FrontPanelController)//front panel const
-						(sourceConstant as FrontPanelController).DefaultValue.TryGetValue(out constNode);
+					if (sourceConstant is BlockDiagramConstant blockDiagramConstant)
+						blockDiagramConstant.ConstantValue.TryGetValue(out constNode);
+					else if (sourceConstant is FrontPanelController frontPanelController)//front panel const
+						frontPanelController.DefaultValue.TryGetValue(out constNode);
 					
 					// The unboxing cast throws if the constant's value is not a boxed int. If
 					// neither constant kind matched, constNode stays 0, which has no entry in the
@@ -66,8 +66,7 @@ namespace NationalInstruments.Idl.Conversion
 			// conversion message.
 			if (compileTimeAssert.MessageDescriptor.Equals(MessageDescriptor.Empty))
 			{
-				var p = ConversionMessageFactory.ValueOfTypeNotSupported("error code not defined for Assert VI");
-				context.ErrorLog.LogMessage(p);
+				context.ErrorLog.LogMessage(ConversionMessageFactory.ValueOfTypeNotSupported("error code not defined for Assert VI"));
 			}
 
 			// The inverter is placed ahead of the condition terminal so that the original "assert"
