@@ -48,17 +48,17 @@ namespace NationalInstruments.Idl.Conversion
 				var sourceConstant = errorCodeTerminal.OwnerSignal.Terminals.First(t => t.Direction == Direction.Output)?.Controller;
 				if (sourceConstant != null)
 				{
-					object constNode = 0;
+					object errorCode = 0;
 					if (sourceConstant is BlockDiagramConstant blockDiagramConstant)
-						blockDiagramConstant.ConstantValue.TryGetValue(out constNode);
+						blockDiagramConstant.ConstantValue.TryGetValue(out errorCode);
 					else if (sourceConstant is FrontPanelController frontPanelController)//front panel const
-						frontPanelController.DefaultValue.TryGetValue(out constNode);
+						frontPanelController.DefaultValue.TryGetValue(out errorCode);
 					
 					// The unboxing cast throws if the constant's value is not a boxed int. If
-					// neither constant kind matched, constNode stays 0, which has no entry in the
+					// neither constant kind matched, errorCode stays 0, which has no entry in the
 					// map.
-					if(_errorCodeMap.ContainsKey((int)constNode))
-						compileTimeAssert.MessageDescriptor = _errorCodeMap[(int)constNode];
+					if(_errorCodeMap.ContainsKey((int)errorCode))
+						compileTimeAssert.MessageDescriptor = _errorCodeMap[(int)errorCode];
 				}
 			}
 			// The descriptor stays Empty when the terminal is unwired, its source is neither
