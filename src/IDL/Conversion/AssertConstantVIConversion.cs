@@ -29,7 +29,7 @@ namespace NationalInstruments.Idl.Conversion
 		}
 
 		/// <inheritdoc />
-		protected override System.Threading.Tasks.Task TransformOfTAsync(InstrumentUse obj, BasicObjectConversionContext context)
+		protected override Task TransformOfTAsync(InstrumentUse obj, BasicObjectConversionContext context)
 		{
 			// Only the "constant terminal" input is mapped, to the node's first input terminal.
 			// Any other inputs of the original VI are not carried over.

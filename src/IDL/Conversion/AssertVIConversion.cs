@@ -36,7 +36,7 @@ namespace NationalInstruments.Idl.Conversion
 		}
 
 		/// <inheritdoc />
-		protected override System.Threading.Tasks.Task TransformOfTAsync(InstrumentUse obj, BasicObjectConversionContext context)
+		protected override Task TransformOfTAsync(InstrumentUse obj, BasicObjectConversionContext context)
 		{
 			var compileTimeAssert = CompileTimeAssert.Create(ElementCreateInfo.ForNew);
 			context.VirtualInstrument.AddNode(compileTimeAssert, obj.Bounds, obj.Label);

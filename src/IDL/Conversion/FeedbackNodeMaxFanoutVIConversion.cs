@@ -50,7 +50,7 @@ namespace NationalInstruments.Idl.Conversion
 		/// <param name="obj">InstrumentUse to convert</param>
 		/// <param name="context">The BasicObjectConversionContext for the conversion</param>
 		/// <returns> Task Completion Status</returns>
-		protected override System.Threading.Tasks.Task TransformOfTAsync(InstrumentUse obj, BasicObjectConversionContext context)
+		protected override Task TransformOfTAsync(InstrumentUse obj, BasicObjectConversionContext context)
 		{
 			// The placeholder is positioned only at the original top-left corner, so the original
 			// size is not kept.

@@ -11,7 +11,7 @@ namespace NationalInstruments.Restricted.Idl.Dfir
 	/// <summary>
 	/// Container of IDL error messages.
 	/// </summary>
-	[NationalInstruments.Fpga.Dfir.CompileAssertNodeErrorProvider, Export(typeof(IStringResourceProvider))]
+	[CompileAssertNodeErrorProvider, Export(typeof(IStringResourceProvider))]
 	[ExportMetadata("ResourceDictionary", ResourceDictionaryName)]
 	public class IdlPersistentErrorMessages : IStringResourceProvider   
 	{
