@@ -19,7 +19,7 @@ namespace NationalInstruments.Idl.Example
 	public static class Program
 	{
 		/// <summary>
-		/// Arguments: the VI's pseudopath, then one a terminal: name (an unwired input), name=N (an
+		/// Arguments: the VI's pseudopath, then one for each terminal: name (an unwired input), name=N (an
 		/// input wired to a block diagram constant N) or &gt;name (an output).
 		/// </summary>
 		public static int Main(string[] args)

@@ -18,7 +18,7 @@ using NationalInstruments.Restricted.Idl.Dfir;
 namespace NationalInstruments.Idl.Conversion
 {
 	/// <summary>
-	/// Converts the Assert.vi pseudopath to an CompileTimeAssert and an inverter.
+	/// Converts the Assert.vi pseudopath to a CompileTimeAssert and an inverter.
 	/// </summary>
 	[Export(typeof(IBasicObjectConversionTransformer))]
 	public class AssertVIConversion : StandardVITransform
